@@ -1,0 +1,13 @@
+using System;
+
+namespace MELROFEN
+{
+   [Serializable()]
+    public class Token
+   {
+      public Token()
+      {
+      
+      }
+   }
+}
