@@ -31,6 +31,7 @@ namespace MELROFEN {
                   }
                }
             } catch (Exception) {
+               IsValid = false;
             }
          } else {
             IsValid = false;

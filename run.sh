@@ -1,0 +1,25 @@
+#!/bin/bash
+# bash run.sh test : installs what is needed, starts PostgreSQL with the tests' role and database, builds, runs the tests
+# bash run.sh start: the same set-up, then starts the program (under Xvfb when there is no display)
+set -e
+cd "$(dirname "$0")"
+if ! command -v mono >/dev/null || ! command -v xvfb-run >/dev/null || ! command -v pg_ctlcluster >/dev/null; then
+   apt-get update
+   apt-get install -y mono-devel libmono-system-windows-forms4.0-cil libmono-system-web4.0-cil xvfb xauth postgresql
+fi
+pg_ctlcluster 15 main status >/dev/null || pg_ctlcluster 15 main start
+psql_admin() { su postgres -c "psql -q -v ON_ERROR_STOP=1 $*"; }
+psql_admin "-tc \"select 1 from pg_roles where rolname = 'SYSADM'\"" | grep -q 1 || psql_admin "-c \"create role \\\"SYSADM\\\" login password 'kyc'\""
+[ "$1" = test ] && psql_admin "-c 'drop database if exists kyc'"
+if ! psql_admin "-tc \"select 1 from pg_database where datname = 'kyc'\"" | grep -q 1; then
+   psql_admin "-c 'create database kyc owner \"SYSADM\"'"
+   PGPASSWORD=kyc psql -q -v ON_ERROR_STOP=1 -h 127.0.0.1 -U SYSADM kyc -f stubs/Oracle.ManagedDataAccess/decode.sql -f src/schema.sql
+fi
+dotnet build tests/MelrofenKyc_Interface.Tests -v q -nologo
+if [ "$1" = test ]; then
+   cd tests/MelrofenKyc_Interface.Tests/bin/Debug/net48
+   xvfb-run -a mono ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe MelrofenKyc_Interface.Tests.dll -noshadow
+else
+   cd src/bin/Debug/net48
+   if [ -n "$DISPLAY" ]; then mono MelrofenKyc_Interface.exe; else xvfb-run -a mono MelrofenKyc_Interface.exe; fi
+fi
