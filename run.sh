@@ -1,6 +1,7 @@
 #!/bin/bash
 # bash run.sh test : installs what is needed, starts PostgreSQL with the tests' role and database, builds, runs the tests
-# bash run.sh start: the same set-up, then starts the program (under Xvfb when there is no display)
+# bash run.sh start: the same set-up, then starts the back-office stand-in with the sample clients on 127.0.0.1:8091
+#                    and the program (under Xvfb when there is no display)
 set -e
 cd "$(dirname "$0")"
 if ! command -v mono >/dev/null || ! command -v xvfb-run >/dev/null || ! command -v pg_ctlcluster >/dev/null; then
@@ -20,6 +21,8 @@ if [ "$1" = test ]; then
    cd tests/MelrofenKyc_Interface.Tests/bin/Debug/net48
    xvfb-run -a mono ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe MelrofenKyc_Interface.Tests.dll -noshadow
 else
+   python3 stubs/backoffice/server.py 8091 stubs/backoffice/data &
+   trap "kill $!" EXIT
    cd src/bin/Debug/net48
    if [ -n "$DISPLAY" ]; then mono MelrofenKyc_Interface.exe; else xvfb-run -a mono MelrofenKyc_Interface.exe; fi
 fi

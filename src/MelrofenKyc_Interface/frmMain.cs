@@ -1,6 +1,8 @@
 using System;
 using System.Configuration;
+using System.Net;
 using System.Windows.Forms;
+using System.Xml.Serialization;
 using MELROFEN.Logs;
 
 namespace MELROFEN {
@@ -38,6 +40,24 @@ namespace MELROFEN {
       }
       private void server_Requestrecv(object sender, evRequest e) {
          LogWriter.UpdateStatusMessage("Request from " + e.Host + " RegId " + e.RegId);
+         try {
+            string regid = DataMelrofen.Decryptt(e.RegId, null);
+            HttpWebRequest httpWebRequest = (HttpWebRequest)WebRequest.Create(DataMelrofen.xmldnld + "?RegId=" + regid);
+            httpWebRequest.Method = "GET";
+            BackofficeGet bkget;
+            using (WebResponse httpResponse = httpWebRequest.GetResponse()) {
+               bkget = (BackofficeGet)new XmlSerializer(typeof(BackofficeGet)).Deserialize(httpResponse.GetResponseStream());
+            }
+            DataMelrofen.dwfile[regid] = null;
+            Cazkycfiles kycfiles = new Cazkycfiles(regid, bkget);
+            if (DataMelrofen.dwfile.ContainsKey(regid)) {
+               DataMelrofen.dwfile[regid] = kycfiles;
+            }
+            LogWriter.UpdateStatusMessage("RegId " + regid + ": " + (kycfiles.Message ?? "nothing imported"));
+         } catch (Exception ex) {
+            LogWriter.Log(ex);
+            LogWriter.UpdateStatusMessage("RegId " + e.RegId + ": nothing imported, " + ex.Message);
+         }
       }
    }
 }
