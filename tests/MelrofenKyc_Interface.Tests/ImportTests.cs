@@ -35,9 +35,13 @@ namespace MELROFEN {
             foreach (string document in new[] { "KYC FORM", "AADHAAR CARD.jpeg", "AADHAAR CARD_back.jpeg", "PAN CARD.jpeg" }) {
                Assert.True(File.Exists(DataMelrofen._Pathdoc + "\\5001\\" + document));
             }
+            Assert.True(DataMelrofen.Exists("select count(*) data from master_data where app_no='5001' and nsdl_dpid='IN300126' and nsdl_clientid='10234567' and cdsl_dpid='12081600' and cdsl_clientid='00012345'"));
+            Assert.True(DataMelrofen.Exists("select count(*) data from master_data where app_no='5002' and ng_pincode='380009'"));
             foreach (string table in new[] { "slabmast", "fobrokslab", "cobrokslab", "fxbrokslab" }) {
-               Assert.True(DataMelrofen.Exists("select count(*) data from " + table + " where slb_clientcd='5001'"));
+               Assert.True(DataMelrofen.Exists("select count(*) data from " + table + " where slb_clientcd='5002'"));
             }
+            Assert.True(DataMelrofen.Exists("select count(*) data from slabmast where slb_clientcd='5001' and slb_broktype='DL' and slb_fixedbrk='0.50'"));
+            Assert.False(DataMelrofen.Exists("select count(*) data from slabmast where slb_clientcd='5001' and slb_fixedbrk in ('0.40', '0.03')"));
             Assert.Contains("\"RegistrationID\":\"KYC1001\"", BehindLicence.Posted());
 
             Assert.Equal("OK", Request("?RegId=NOPE"));

@@ -423,7 +423,7 @@ namespace MELROFEN
                         }
                         if (f.TRADING.DP_DETAILS.Count() > 1)
                         {
-                            if (f.TRADING.DP_DETAILS[0].DP_CODE != string.Empty && f.TRADING.DP_DETAILS[0].DP_CODE.Substring(0, 2) == "IN")
+                            if (f.TRADING.DP_DETAILS[1].DP_CODE != string.Empty && f.TRADING.DP_DETAILS[1].DP_CODE.Substring(0, 2) == "IN")
                             {
                                 ExecuteSql("update master_data set  NSDL_DPID = '" + SqlText(f.TRADING.DP_DETAILS[1].DP_CODE) + "', NSDL_DPNAME = '" + SqlText(f.TRADING.DP_DETAILS[1].DEPOSITORY_NAME) + "', NSDL_CLIENTID = '" + SqlText(f.TRADING.DP_DETAILS[1].BO_ID) + "' where app_no='" + SqlText(vi.FORM.CODE) + "'");
                             }
@@ -452,7 +452,7 @@ namespace MELROFEN
                             }
                             else if (f.NOMINEE_GUARDIAN[0].NOM_GUAR_INDICATOR == "G")
                             {
-                                ExecuteSql("update master_data set  NG_FIRSTNAME = '" + SqlText(f.NOMINEE_GUARDIAN[0].NOMINEE_GUARDIAN_NAME) + "', NG_ADD1 = '" + SqlText(f.NOMINEE_GUARDIAN[0].NOMINEE_GUARDIAN_ADD1) + "', NG_ADD2 = '" + SqlText(f.NOMINEE_GUARDIAN[0].NOMINEE_GUARDIAN_ADD2) + "', NG_ADD3 = '" + SqlText(f.NOMINEE_GUARDIAN[0].NOMINEE_GUARDIAN_ADD3) + "', NG_CITY = '" + SqlText(f.NOMINEE_GUARDIAN[0].NOMINEE_GUARDIAN_CITY) + "', NG_STATE = '" + SqlText(f.NOMINEE_GUARDIAN[0].NOMINEE_GUARDIAN_STATE) + "', NG_COUNTY = '" + SqlText(f.NOMINEE_GUARDIAN[0].NOMINEE_GUARDIAN_COUNTRY) + "', NG_PINCODE = '" + SqlText(f.NOMINEE_GUARDIAN[0].NOMINEE_GUARDIAN_COUNTRY) + "', NG_PHNO = '" + SqlText(f.NOMINEE_GUARDIAN[0].NOMINEE_GUARDIAN_RES_NO) + "', NG_PANNO = '" + SqlText(f.NOMINEE_GUARDIAN[0].NOMINEE_GUARDIAN_PAN) + "' where app_no='" + SqlText(vi.FORM.CODE) + "'");
+                                ExecuteSql("update master_data set  NG_FIRSTNAME = '" + SqlText(f.NOMINEE_GUARDIAN[0].NOMINEE_GUARDIAN_NAME) + "', NG_ADD1 = '" + SqlText(f.NOMINEE_GUARDIAN[0].NOMINEE_GUARDIAN_ADD1) + "', NG_ADD2 = '" + SqlText(f.NOMINEE_GUARDIAN[0].NOMINEE_GUARDIAN_ADD2) + "', NG_ADD3 = '" + SqlText(f.NOMINEE_GUARDIAN[0].NOMINEE_GUARDIAN_ADD3) + "', NG_CITY = '" + SqlText(f.NOMINEE_GUARDIAN[0].NOMINEE_GUARDIAN_CITY) + "', NG_STATE = '" + SqlText(f.NOMINEE_GUARDIAN[0].NOMINEE_GUARDIAN_STATE) + "', NG_COUNTY = '" + SqlText(f.NOMINEE_GUARDIAN[0].NOMINEE_GUARDIAN_COUNTRY) + "', NG_PINCODE = '" + SqlText(f.NOMINEE_GUARDIAN[0].NOMINEE_GUARDIAN_PIN) + "', NG_PHNO = '" + SqlText(f.NOMINEE_GUARDIAN[0].NOMINEE_GUARDIAN_RES_NO) + "', NG_PANNO = '" + SqlText(f.NOMINEE_GUARDIAN[0].NOMINEE_GUARDIAN_PAN) + "' where app_no='" + SqlText(vi.FORM.CODE) + "'");
                                 ExecuteSql("commit");
                             }
 
@@ -588,6 +588,7 @@ namespace MELROFEN
                             ExecuteSql("update master_data set segments='" + new string(s) + "', back_off_trf='" + new string(d) + "' where app_no='" + SqlText(vi.FORM.CODE) + "'");
                             ExecuteSql("commit");
                         }
+                        cBrok.Clear();
                         foreach (CLIENTDATAFORMROWTRADINGROWBROKDETAIL bd in f.TRADING.BROK_DETAILS)
                         {
                             if (cBrok.ContainsKey(bd.EXCHCODE))
