@@ -1,5 +1,5 @@
 #!/bin/bash
-# bash run.sh test : installs what is needed, starts PostgreSQL with the tests' role and database, builds, runs the tests
+# bash run.sh test : installs what is needed, points kycserver.example at 127.0.0.1, starts PostgreSQL with the tests' role and database, builds, runs the tests
 # bash run.sh start: the same set-up, then starts the back-office stand-in with the sample clients on 127.0.0.1:8091
 #                    and the program (under Xvfb when there is no display)
 set -e
@@ -8,6 +8,7 @@ if ! command -v mono >/dev/null || ! command -v xvfb-run >/dev/null || ! command
    apt-get update
    apt-get install -y mono-devel libmono-system-windows-forms4.0-cil libmono-system-web4.0-cil xvfb xauth postgresql
 fi
+grep -q '^127.0.0.1 kycserver.example' /etc/hosts || echo '127.0.0.1 kycserver.example' >> /etc/hosts
 pg_ctlcluster 15 main status >/dev/null || pg_ctlcluster 15 main start
 psql_admin() { su postgres -c "psql -q -v ON_ERROR_STOP=1 $*"; }
 psql_admin "-tc \"select 1 from pg_roles where rolname = 'SYSADM'\"" | grep -q 1 || psql_admin "-c \"create role \\\"SYSADM\\\" login password 'kyc'\""

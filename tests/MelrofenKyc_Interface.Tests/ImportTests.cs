@@ -4,6 +4,7 @@ using System.IO;
 using System.Linq;
 using System.Net;
 using System.Windows.Forms;
+using System.Xml.Serialization;
 using Xunit;
 
 namespace MELROFEN {
@@ -43,6 +44,9 @@ namespace MELROFEN {
             Assert.True(DataMelrofen.Exists("select count(*) data from slabmast where slb_clientcd='5001' and slb_broktype='DL' and slb_fixedbrk='0.50'"));
             Assert.False(DataMelrofen.Exists("select count(*) data from slabmast where slb_clientcd='5001' and slb_fixedbrk in ('0.40', '0.03')"));
             Assert.Contains("\"RegistrationID\":\"KYC1001\"", BehindLicence.Posted());
+            BackofficeGet bkget = (BackofficeGet)new XmlSerializer(typeof(BackofficeGet)).Deserialize(new StringReader(new WebClient().DownloadString(DataMelrofen.xmldnld + "?RegId=KYC1002")));
+            bkget.TokenList[2].TokenId = "not-issued";
+            Assert.Equal("Rejected", new Cazkycfiles("KYC1002", bkget).Message);
 
             Assert.Equal("OK", Request("?RegId=NOPE"));
             Assert.Equal("RegId NOPE: nothing imported", BehindLicence.Outcome("NOPE"));
