@@ -1,10 +1,11 @@
 #!/bin/bash
-# bash run.sh test : installs what is needed, points kycserver.example at 127.0.0.1, starts PostgreSQL with the tests' role and database, builds, runs the tests
+# bash run.sh test : installs what is needed, points kycserver.example at 127.0.0.1, starts PostgreSQL with the tests'
+#                    role and database (made anew), builds and runs the tests
 # bash run.sh start: the same set-up, then starts the back-office stand-in with the sample clients on 127.0.0.1:8091
 #                    and the program (under Xvfb when there is no display)
 set -e
 cd "$(dirname "$0")"
-if ! command -v mono >/dev/null || ! command -v xvfb-run >/dev/null || ! command -v pg_ctlcluster >/dev/null; then
+if ! command -v mono >/dev/null || ! command -v xvfb-run >/dev/null || [ ! -x /usr/lib/postgresql/15/bin/postgres ]; then
    apt-get update
    apt-get install -y mono-devel libmono-system-windows-forms4.0-cil libmono-system-web4.0-cil xvfb xauth postgresql
 fi
