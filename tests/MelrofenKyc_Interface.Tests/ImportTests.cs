@@ -27,7 +27,7 @@ namespace MELROFEN {
             Assert.Equal("RegId KYC1002: Record imported Succesfully.", BehindLicence.Outcome("KYC1002"));
             Assert.Contains("RegId KYC1002: Record imported Succesfully.", form.Controls.OfType<ListBox>().Single().Items.Cast<string>().Last());
 
-            Assert.True(DataMelrofen.Exists("select count(*) data from master_data where app_no='5001' and back_off_code='MK5001' and panno='ABCPK1234F' and name='RAHUL VIJAY KULKARNI' and statecode='MH' and cadd_state_code='27' and bank_acno='001234567890' and bank_actype='10' and nom_firstname='ANJALI KULKARNI' and nom_relation='SPOUSE' and nname_2='VIJAY KULKARNI' and marid_status='M' and segments='YYYYNYYNYYNNNNNNNNNNNNNNN'"));
+            Assert.True(DataMelrofen.Exists("select count(*) data from master_data where app_no='5001' and back_off_code='MK5001' and panno='ABCPK1234F' and name='RAHUL VIJAY KULKARNI' and statecode='MH' and cadd_state_code='27' and bank_acno='001234567890' and bank_actype='10' and nom_firstname='ANJALI KULKARNI' and nom_relation='SPOUSE' and nname_2='VIJAY KULKARNI' and nmuidno_2='345678901234' and marid_status='M' and segments='YYYYNYYNYYNNNNNNNNNNNNNNN'"));
             Assert.True(DataMelrofen.Exists("select count(*) data from kra_bankdetails where app_no='5001' and bank_acno='987650001234' and bank_actype='11'"));
             Assert.True(DataMelrofen.Exists("select count(*) data from master_data where app_no='5002' and panno='DEFPS6789Q' and statecode='GJ' and bank_acno='50100234567' and ng_firstname='MEERA SHAH' and cdsl_dpid='12081600'"));
             foreach (string docid in new[] { "1", "2", "98", "3" }) {
