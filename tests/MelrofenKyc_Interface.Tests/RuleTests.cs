@@ -80,6 +80,8 @@ namespace MELROFEN {
          Assert.Equal("KYC1001", DataMelrofen.Decryptt("S1lDMTAwMQ==", "BSE64"));
          Assert.Equal("KYC1001", DataMelrofen.Decryptt("KYC1001", null));
          Assert.Equal("", DataMelrofen.Decryptt("KYC1001", "1"));
+         Assert.Equal("LIC42", DataMelrofen.Decrypt(DataMelrofen.Encrypt("LIC42")));
+         Assert.Equal("", DataMelrofen.Decrypt(""));
          Assert.Equal("FATHER", DataMelrofen.Getrelationship("4"));
          Assert.Equal("OTHERS", DataMelrofen.Getrelationship("99"));
       }
