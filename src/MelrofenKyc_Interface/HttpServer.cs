@@ -40,8 +40,8 @@ namespace MELROFEN {
          if (IsValidUri("http://" + UrlBase + ":" + port + "/") == true) {
             Listener.Prefixes.Add("http://" + UrlBase + ":" + port + "/");
          }
-         IsStarted = true;
          Listener.Start();
+         IsStarted = true;
          Listener.BeginGetContext(new AsyncCallback(WebRequestCallback), Listener);
       }
       bool IsValidUri(string uri) {
@@ -61,11 +61,18 @@ namespace MELROFEN {
       }
 
       protected void WebRequestCallback(IAsyncResult result) {
-         if (Listener == null)
+         HttpListener listener = Listener;
+         if (listener == null)
             return;
 
-         HttpListenerContext context = Listener.EndGetContext(result);
-         Listener.BeginGetContext(new AsyncCallback(WebRequestCallback), Listener);
+         HttpListenerContext context;
+         try {
+            context = listener.EndGetContext(result);
+            listener.BeginGetContext(new AsyncCallback(WebRequestCallback), listener);
+         } catch (Exception ex) when (ex is ObjectDisposedException || ex is HttpListenerException) {
+            // Stop closed the listener while this request was pending
+            return;
+         }
 
          if (ReceiveWebRequest != null)
             ReceiveWebRequest(context);

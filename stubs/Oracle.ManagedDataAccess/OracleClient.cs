@@ -1,5 +1,5 @@
 // Stand-in for Oracle's .NET client (Oracle.ManagedDataAccess) and the Oracle server: only the members the
-// program calls, each command handed on to Npgsql against PostgreSQL on its own pooled connection.
+// program calls, each command handed on to Npgsql against PostgreSQL on its connection, held from Open to Close.
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -7,8 +7,9 @@ using System.Data.Common;
 using Npgsql;
 
 namespace Oracle.ManagedDataAccess.Client {
-   public class OracleConnection {
+   public class OracleConnection : IDisposable {
       readonly string connectionString;
+      internal NpgsqlConnection Postgres { get; private set; }
       public ConnectionState State { get; private set; }
 
       // "Data Source=HOST/DB;User Id=U;Password=P"
@@ -18,16 +19,16 @@ namespace Oracle.ManagedDataAccess.Client {
          connectionString = new NpgsqlConnectionStringBuilder { Host = source[0], Database = source[1], Username = oracle["User Id"].ToString(), Password = oracle["Password"].ToString() }.ToString();
       }
       public void Open() {
-         Connect().Close();
+         Postgres = new NpgsqlConnection(connectionString);
+         Postgres.Open();
          State = ConnectionState.Open;
       }
       public void Close() {
+         Postgres?.Close();
          State = ConnectionState.Closed;
       }
-      internal NpgsqlConnection Connect() {
-         NpgsqlConnection connection = new NpgsqlConnection(connectionString);
-         connection.Open();
-         return connection;
+      public void Dispose() {
+         Close();
       }
    }
 
@@ -49,20 +50,19 @@ namespace Oracle.ManagedDataAccess.Client {
          Connection = connection;
       }
       NpgsqlCommand Command() {
-         NpgsqlCommand command = new NpgsqlCommand(commandText, Connection.Connect());
+         NpgsqlCommand command = new NpgsqlCommand(commandText, Connection.Postgres);
          foreach (OracleParameter p in Parameters) {
             command.Parameters.Add(new NpgsqlParameter(p.ParameterName, p.DbType) { Value = p.Value });
          }
          return command;
       }
       public int ExecuteNonQuery() {
-         using (NpgsqlCommand command = Command())
-         using (command.Connection) {
+         using (NpgsqlCommand command = Command()) {
             return command.ExecuteNonQuery();
          }
       }
       public OracleDataReader ExecuteReader() {
-         return new OracleDataReader(Command().ExecuteReader(CommandBehavior.CloseConnection));
+         return new OracleDataReader(Command().ExecuteReader());
       }
       public void Dispose() {
       }

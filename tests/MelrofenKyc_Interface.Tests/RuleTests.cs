@@ -48,6 +48,14 @@ namespace MELROFEN {
       }
 
       [Fact]
+      public void AStatementThatFailsStopsTheImport() {
+         BehindLicence.Settings();
+         string data = Sample("KYC1002", "data.xml", "800");
+         File.WriteAllText(data, File.ReadAllText(data).Replace("<DECLARATION_DATE>05/11/2026", "<DECLARATION_DATE>05/13/2026"));
+         Assert.ThrowsAny<Exception>(() => DataMelrofen.insertrecord(data));
+      }
+
+      [Fact]
       public void DocumentsGoUnderTheirDocIdsAndAreUpdatedOnTheSecondImport() {
          BehindLicence.Settings();
          string documents = Sample("KYC1001", "documents.xml", "600");
@@ -78,6 +86,7 @@ namespace MELROFEN {
          Assert.Equal("KYC1001", DataMelrofen.Decryptt(HttpUtility.ParseQueryString(new Uri(url).Query)["RegId"], "0"));
          Assert.Null(DataMelrofen.Decryptt("S1lDMTAwMQ==", "0"));
          Assert.Equal("KYC1001", DataMelrofen.Decryptt("S1lDMTAwMQ==", "BSE64"));
+         Assert.Equal("S1lDMTAwMQ==", DataMelrofen.Encryptt("KYC1001", "BSE64"));
          Assert.Equal("KYC1001", DataMelrofen.Decryptt("KYC1001", null));
          Assert.Equal("", DataMelrofen.Decryptt("KYC1001", "1"));
          Assert.Equal("LIC42", DataMelrofen.Decrypt(DataMelrofen.Encrypt("LIC42")));
@@ -107,6 +116,16 @@ namespace MELROFEN {
          LogWriter.StatusChangeEvent -= listener;
          Assert.Equal("status 5", raised.Message);
          Assert.Same(raised, LogWriter.Messages.Last());
+
+         // a log file that can't be written: Log gives up instead of logging its own failure again and again
+         string file = Directory.GetFiles(Path.GetDirectoryName(logs + "log")).Single(f => f.StartsWith(logs) && File.ReadAllText(f).Contains(id));
+         File.Delete(file);
+         Directory.CreateDirectory(file);
+         try {
+            LogWriter.Log(new Exception("unwritable " + id));
+         } finally {
+            Directory.Delete(file);
+         }
       }
    }
 

@@ -74,8 +74,8 @@ namespace MELROFEN
             }
             if (_Pathdoc == string.Empty)
             {
-                _Path = Path.GetDirectoryName(Assembly.GetExecutingAssembly().GetName().CodeBase).Replace("file:\\", "");
-                _Pathdoc = _Path + "\\kycdoc";
+                _Pathdoc = Path.GetDirectoryName(Assembly.GetExecutingAssembly().GetName().CodeBase).Replace("file:\\", "");
+                _Pathdoc += "\\kycdoc";
             }
             if (!Directory.Exists(_Path))
             {
@@ -175,7 +175,10 @@ namespace MELROFEN
                 {
                     requestWriter.Write(GetEncrypt(ReqString));
                 }
-                returndata = ((HttpWebResponse)webRequest.GetResponse()).StatusDescription.Split(new string[] { "&&&" }, StringSplitOptions.None)[1];
+                using (HttpWebResponse webResponse = (HttpWebResponse)webRequest.GetResponse())
+                {
+                    returndata = webResponse.StatusDescription.Split(new string[] { "&&&" }, StringSplitOptions.None)[1];
+                }
             }
             catch (Exception ex)
             {
@@ -198,7 +201,10 @@ namespace MELROFEN
                 {
                     requestWriter.Write(GetEncrypt(ReqString));
                 }
-                returndata = ((HttpWebResponse)webRequest.GetResponse()).StatusDescription.Split(new string[] { "&&&" }, StringSplitOptions.None)[1];
+                using (HttpWebResponse webResponse = (HttpWebResponse)webRequest.GetResponse())
+                {
+                    returndata = webResponse.StatusDescription.Split(new string[] { "&&&" }, StringSplitOptions.None)[1];
+                }
             }
             catch (Exception ex)
             {
@@ -269,6 +275,16 @@ namespace MELROFEN
             return value == null ? null : value.ToString().Replace("'", "''");
         }
 
+        // the path of a document, kept inside the document folder whatever its form code and document type hold
+        private static string DocPath(string path)
+        {
+            if (!Path.GetFullPath(path).StartsWith(Path.GetFullPath(_Pathdoc + "\\")))
+            {
+                throw new IOException("Document path outside " + _Pathdoc + ": " + path);
+            }
+            return path;
+        }
+
         private static XmlReaderSettings SafeXmlSettings()
         {
             return new XmlReaderSettings { DtdProcessing = DtdProcessing.Ignore, XmlResolver = null };
@@ -304,6 +320,10 @@ namespace MELROFEN
                 {
                     reader.Close();
                 }
+                if (command.Connection != null)
+                {
+                    command.Connection.Close();
+                }
                 LogWriter.Log(ex);
                 throw ex;
             }
@@ -312,7 +332,8 @@ namespace MELROFEN
 
         public static bool ExecuteSql(string stmt)
         {
-            using (OracleCommand command = new OracleCommand(stmt, GetConnection()))
+            using (OracleConnection connection = GetConnection())
+            using (OracleCommand command = new OracleCommand(stmt, connection))
             {
                 int rowsaffected = 0;
                 try
@@ -323,6 +344,7 @@ namespace MELROFEN
                 {
                     LogWriter.WriteLog(stmt);
                     LogWriter.Log(ex);
+                    throw;
                 }
                 if (rowsaffected > 0)
                 {
@@ -374,7 +396,7 @@ namespace MELROFEN
                         bool flag = false;
                         if (f.TRADING.BANK_DETAILS.Count() > 0)
                         {
-                            ExecuteSql("update master_data set  BANK_ACNO='" + SqlText(f.TRADING.BANK_DETAILS[0].BANK_AC_NO) + "', BANK_NAME='" + SqlText(f.TRADING.BANK_DETAILS[0].BANK_NAME) + "', BANK_ACTYPE=decode('" + SqlText(f.TRADING.BANK_DETAILS[0].BANK_AC_TYPEnt) + "','1','10','2','11','12'), BANK_ADD1='" + SqlText(f.TRADING.BANK_DETAILS[0].BRANCH_NAME) + "', BANK_ADD2='" + SqlText(f.TRADING.BANK_DETAILS[0].BANK_BRANCH_ADDRESS) + "', BANK_IFSCCODE='" + SqlText(f.TRADING.BANK_DETAILS[0].IFSC_CODE) + "', BANK_MICRCODE='" + SqlText(f.TRADING.BANK_DETAILS[0].BANK_MICR) + "' where app_no='" + SqlText(vi.FORM.CODE) + "'");
+                            ExecuteSql("update master_data set  BANK_ACNO='" + SqlText(f.TRADING.BANK_DETAILS[0].BANK_AC_NO) + "', BANK_NAME='" + SqlText(f.TRADING.BANK_DETAILS[0].BANK_NAME) + "', BANK_ACTYPE=decode('" + SqlText(f.TRADING.BANK_DETAILS[0].BANK_AC_TYPE) + "','1','10','2','11','12'), BANK_ADD1='" + SqlText(f.TRADING.BANK_DETAILS[0].BRANCH_NAME) + "', BANK_ADD2='" + SqlText(f.TRADING.BANK_DETAILS[0].BANK_BRANCH_ADDRESS) + "', BANK_IFSCCODE='" + SqlText(f.TRADING.BANK_DETAILS[0].IFSC_CODE) + "', BANK_MICRCODE='" + SqlText(f.TRADING.BANK_DETAILS[0].BANK_MICR) + "' where app_no='" + SqlText(vi.FORM.CODE) + "'");
                             ExecuteSql("commit");
                             flag = true;
                         }
@@ -386,12 +408,12 @@ namespace MELROFEN
                                 {
                                     if (Exists("select count(*) data from kra_bankdetails where app_no='" + SqlText(vi.FORM.CODE) + "' and bank_acno='" + SqlText(banks.BANK_AC_NO) + "'") == false)
                                     {
-                                        ExecuteSql("insert into kra_bankdetails(app_no, BANK_ACNO, BANK_NAME, BANK_ACTYPE, BANK_ADD1, BANK_MICRCODE, bank_ifsccode) values('" + SqlText(vi.FORM.CODE) + "','" + SqlText(banks.BANK_AC_NO) + "','" + SqlText(banks.BANK_NAME) + "',decode('" + SqlText(banks.BANK_AC_TYPEnt) + "','1','10','2','11','12'),'" + SqlText(banks.BRANCH_CODE) + "','" + SqlText(banks.BANK_MICR) + "','" + SqlText(banks.IFSC_CODE) + "')");
+                                        ExecuteSql("insert into kra_bankdetails(app_no, BANK_ACNO, BANK_NAME, BANK_ACTYPE, BANK_ADD1, BANK_MICRCODE, bank_ifsccode) values('" + SqlText(vi.FORM.CODE) + "','" + SqlText(banks.BANK_AC_NO) + "','" + SqlText(banks.BANK_NAME) + "',decode('" + SqlText(banks.BANK_AC_TYPE) + "','1','10','2','11','12'),'" + SqlText(banks.BRANCH_CODE) + "','" + SqlText(banks.BANK_MICR) + "','" + SqlText(banks.IFSC_CODE) + "')");
                                     }
                                 }
                                 else
                                 {
-                                    ExecuteSql("update kra_bankdetails set  BANK_ACNO='" + SqlText(banks.BANK_AC_NO) + "', BANK_NAME='" + SqlText(banks.BANK_NAME) + "', BANK_ACTYPE='" + SqlText(banks.BANK_AC_TYPEnt) + "', BANK_ADD1='" + SqlText(banks.BRANCH_CODE) + "', bank_ifsccode='" + SqlText(banks.IFSC_CODE) + "', BANK_MICRCODE='" + SqlText(banks.BANK_MICR) + "' where app_no='" + SqlText(vi.FORM.CODE) + "' and BANK_ACNO='" + SqlText(banks.BANK_AC_NO) + "'");
+                                    ExecuteSql("update kra_bankdetails set  BANK_ACNO='" + SqlText(banks.BANK_AC_NO) + "', BANK_NAME='" + SqlText(banks.BANK_NAME) + "', BANK_ACTYPE='" + SqlText(banks.BANK_AC_TYPE) + "', BANK_ADD1='" + SqlText(banks.BRANCH_CODE) + "', bank_ifsccode='" + SqlText(banks.IFSC_CODE) + "', BANK_MICRCODE='" + SqlText(banks.BANK_MICR) + "' where app_no='" + SqlText(vi.FORM.CODE) + "' and BANK_ACNO='" + SqlText(banks.BANK_AC_NO) + "'");
                                     flag = false;
                                 }
                             }
@@ -659,6 +681,7 @@ namespace MELROFEN
             {
                 stream.Close();
                 LogWriter.Log(ex);
+                throw;
             }
             return vpan;
         }
@@ -671,10 +694,13 @@ namespace MELROFEN
                 param.DbType = System.Data.DbType.Binary;
                 param.ParameterName = "BlobParameter";
                 param.Value = bt;
-                OracleCommand command = new OracleCommand(stmt, GetConnection());
-                command.Parameters.Add(param);
-                command.ExecuteNonQuery();
-                command.Connection.Close();
+                using (OracleConnection connection = GetConnection())
+                {
+                    OracleCommand command = new OracleCommand(stmt, connection);
+                    command.Parameters.Add(param);
+                    command.ExecuteNonQuery();
+                    command.Connection.Close();
+                }
             }
             catch (Exception)
             {
@@ -687,22 +713,23 @@ namespace MELROFEN
             XmlSerializer serializer = new XmlSerializer(typeof(TELRIRO.CLIENTDATA));
             TELRIRO.CLIENTDATA vi;
             int ind = 0;
+            Stream stream = null;
             try
             {
-                Stream stream = new FileStream(vFile, FileMode.Open);
+                stream = new FileStream(vFile, FileMode.Open);
                 if (stream.CanRead)
                 {
                     vi = (TELRIRO.CLIENTDATA)serializer.Deserialize(XmlReader.Create(stream, SafeXmlSettings()));
                     foreach (TELRIRO.CLIENTDATAFORMRow f in vi.FORM.DOCUMENTS)
                     {
-                        if (!Directory.Exists(_Pathdoc + "\\" + vi.FORM.CODE.ToString()))
+                        if (!Directory.Exists(DocPath(_Pathdoc + "\\" + vi.FORM.CODE.ToString())))
                         {
                             Directory.CreateDirectory(_Pathdoc + "\\" + vi.FORM.CODE.ToString());
                         }
                         byte[] bt = Convert.FromBase64String(f.DOCUMENTIMAGES);
                         if (f.DOCUMENT == "PDF")
                         {
-                            File.WriteAllBytes(_Pathdoc + "\\" + vi.FORM.CODE.ToString() + "\\" + f.DOCUMENTTYPE, bt);
+                            File.WriteAllBytes(DocPath(_Pathdoc + "\\" + vi.FORM.CODE.ToString() + "\\" + f.DOCUMENTTYPE), bt);
                             if (DOCS.ContainsKey("-EQ-")){
                                 string docid = DOCS["-EQ-"].ToString();
                                 if (DataMelrofen.Exists("select count(*) data from ckyc_docmaster where appno='" + SqlText(vi.FORM.CODE) + "' and docid='" + SqlText(docid) + "'") == false)
@@ -718,7 +745,7 @@ namespace MELROFEN
                                 ind++;
                                 if (ind == 2)
                                 {
-                                    File.WriteAllBytes(_Pathdoc + "\\" + vi.FORM.CODE.ToString() + "\\" + f.DOCUMENTTYPE + "_back.jpeg", bt);
+                                    File.WriteAllBytes(DocPath(_Pathdoc + "\\" + vi.FORM.CODE.ToString() + "\\" + f.DOCUMENTTYPE + "_back.jpeg"), bt);
                                     if (DataMelrofen.Exists("select count(*) data from ckyc_docmaster where appno='" + SqlText(vi.FORM.CODE) + "' and docid='98'") == false)
                                     {
                                         DataMelrofen.upimage("insert into ckyc_docmaster(appno, docid, recv_date , manual_recv, filename_original, filename,CKYC_UPLOAD,docdata) values('" + SqlText(vi.FORM.CODE) + "','98','" + System.DateTime.Now.ToString("dd-MMM-yyyy") + "','N','" + SqlText(f.DOCUMENTTYPE) + "_back.jpeg','" + SqlText(f.DOCUMENTTYPE) + "_back.jpeg','N',:BlobParameter)", bt);
@@ -730,7 +757,7 @@ namespace MELROFEN
                                     if (ind == 1)
                                     {
                                         string docid = DOCS[f.DOCUMENTTYPE.ToUpper()].ToString();
-                                        File.WriteAllBytes(_Pathdoc + "\\" + vi.FORM.CODE.ToString() + "\\" + f.DOCUMENTTYPE + ".jpeg", bt);
+                                        File.WriteAllBytes(DocPath(_Pathdoc + "\\" + vi.FORM.CODE.ToString() + "\\" + f.DOCUMENTTYPE + ".jpeg"), bt);
                                         if (DataMelrofen.Exists("select count(*) data from ckyc_docmaster where appno='" + SqlText(vi.FORM.CODE) + "' and docid='" + SqlText(docid) + "'") == false)
                                         {
                                             DataMelrofen.upimage("insert into ckyc_docmaster(appno, docid, recv_date , manual_recv, filename_original, filename,docdata) values('" + SqlText(vi.FORM.CODE) + "','" + SqlText(docid) + "','" + System.DateTime.Now.ToString("dd-MMM-yyyy") + "','N','" + SqlText(f.DOCUMENTTYPE) + ".jpeg','" + SqlText(f.DOCUMENTTYPE) + ".jpeg',:BlobParameter)", bt);
@@ -742,7 +769,7 @@ namespace MELROFEN
                         }
                         else
                         {
-                            File.WriteAllBytes(_Pathdoc + "\\" + vi.FORM.CODE.ToString() + "\\" + f.DOCUMENTTYPE + ".jpeg", bt);
+                            File.WriteAllBytes(DocPath(_Pathdoc + "\\" + vi.FORM.CODE.ToString() + "\\" + f.DOCUMENTTYPE + ".jpeg"), bt);
                             if (DOCS.ContainsKey(f.DOCUMENTTYPE.ToUpper())) {
                                 string docid = DOCS[f.DOCUMENTTYPE.ToUpper()].ToString();
                                 if (DataMelrofen.Exists("select count(*) data from ckyc_docmaster where appno='" + SqlText(vi.FORM.CODE) + "' and docid='" + SqlText(docid) + "'") == false)
@@ -760,6 +787,10 @@ namespace MELROFEN
             }
             catch (Exception ex)
             {
+                if (stream != null)
+                {
+                    stream.Close();
+                }
                 LogWriter.Log(ex);
             }
         }
@@ -826,8 +857,7 @@ namespace MELROFEN
             }
             else if (encryptionoption == "BSE64")
             {
-                byte[] base64EncodedBytes = Convert.FromBase64String(aBuffer);
-                retvalue = new System.Text.ASCIIEncoding().GetString(base64EncodedBytes, 0, base64EncodedBytes.Length);
+                retvalue = Convert.ToBase64String(new System.Text.ASCIIEncoding().GetBytes(aBuffer));
 
             }
             else if (encryptionoption.Equals(Encryption))

@@ -1175,7 +1175,7 @@ namespace MELROFEN {
             }
         }
         
-        public string BANK_AC_TYPEnt {
+        public string BANK_AC_TYPE {
             get {
                 return this.bANK_AC_TYPEField;
             }

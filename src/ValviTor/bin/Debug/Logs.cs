@@ -42,7 +42,7 @@ namespace MELROFEN.Logs
 
         private static string GetLogFileName()
         {
-            return (GetLogPath() + @"\" + DateTime.Now.ToString("hhmmss") + ".log");
+            return (GetLogPath() + @"\" + DateTime.Now.ToString("HHmmss") + ".log");
         }
 
         public static string GetLogPath()
@@ -77,11 +77,13 @@ namespace MELROFEN.Logs
                 {
                     vsLogFileName = GetLogFileName();
                 }
-                fs = File.Open(vsLogFileName, FileMode.Append, FileAccess.Write);
-                sLine = DateTime.Now.ToString("dd-MM-yyyy hh:mm:ss") + "            " + sender.ToString() + "                    " + ex.Message + "         " + ex.StackTrace + "\r\n";
-                bt = System.Text.Encoding.ASCII.GetBytes(sLine);
-                fs.Write(bt, 0, bt.Length);
-                fs.Close();
+                using (fs = File.Open(vsLogFileName, FileMode.Append, FileAccess.Write))
+                {
+                    sLine = DateTime.Now.ToString("dd-MM-yyyy HH:mm:ss") + "            " + sender.ToString() + "                    " + ex.Message + "         " + ex.StackTrace + "\r\n";
+                    bt = System.Text.Encoding.UTF8.GetBytes(sLine);
+                    fs.Write(bt, 0, bt.Length);
+                    fs.Close();
+                }
             }
         }
         //function to write log with a message
@@ -93,11 +95,13 @@ namespace MELROFEN.Logs
                 {
                     vsLogFileName = GetLogFileName();
                 }
-                fs = File.Open(vsLogFileName, FileMode.Append, FileAccess.Write);
-                sLine = DateTime.Now.ToString("dd-MM-yyyy hh:mm:ss") + "   " + ex + "\r\n";
-                bt = System.Text.Encoding.ASCII.GetBytes(sLine);
-                fs.Write(bt, 0, bt.Length);
-                fs.Close();
+                using (fs = File.Open(vsLogFileName, FileMode.Append, FileAccess.Write))
+                {
+                    sLine = DateTime.Now.ToString("dd-MM-yyyy HH:mm:ss") + "   " + ex + "\r\n";
+                    bt = System.Text.Encoding.UTF8.GetBytes(sLine);
+                    fs.Write(bt, 0, bt.Length);
+                    fs.Close();
+                }
             }
         }
         //function to write log with exception 
@@ -109,11 +113,13 @@ namespace MELROFEN.Logs
                 {
                     vsLogFileName = GetLogFileName();
                 }
-                fs = File.Open(vsLogFileName, FileMode.Append, FileAccess.Write);
-                sLine = DateTime.Now.ToString("dd-MM-yyyy hh:mm:ss") + "                    " + ex.Message + "         " + ex.StackTrace + "\r\n";
-                bt = System.Text.Encoding.ASCII.GetBytes(sLine);
-                fs.Write(bt, 0, bt.Length);
-                fs.Close();
+                using (fs = File.Open(vsLogFileName, FileMode.Append, FileAccess.Write))
+                {
+                    sLine = DateTime.Now.ToString("dd-MM-yyyy HH:mm:ss") + "                    " + ex.Message + "         " + ex.StackTrace + "\r\n";
+                    bt = System.Text.Encoding.UTF8.GetBytes(sLine);
+                    fs.Write(bt, 0, bt.Length);
+                    fs.Close();
+                }
             }
         }
         // this procedure should be called whenever you need to update your status
@@ -174,7 +180,7 @@ namespace MELROFEN.Logs
             }
             catch (Exception exc)
             {
-                LogWriter.Log(exc);
+                Console.WriteLine(exc.Message);
                 return;
             }
         }
