@@ -10,7 +10,11 @@ if ! command -v mono >/dev/null || ! command -v xvfb-run >/dev/null || [ ! -x /u
    apt-get install -y mono-devel libmono-system-windows-forms4.0-cil libmono-system-web4.0-cil xvfb xauth postgresql
 fi
 grep -q '^127.0.0.1 kycserver.example' /etc/hosts || echo '127.0.0.1 kycserver.example' >> /etc/hosts
-pg_ctlcluster 15 main status >/dev/null || pg_ctlcluster 15 main start
+if ! pg_isready -q; then
+   # a lock file left by a server that no longer runs can name a live process: remove them before the start
+   rm -f /var/lib/postgresql/15/main/postmaster.pid /var/run/postgresql/.s.PGSQL.5432.lock
+   pg_ctlcluster 15 main start
+fi
 psql_admin() { su postgres -c "psql -q -v ON_ERROR_STOP=1 $*"; }
 psql_admin "-tc \"select 1 from pg_roles where rolname = 'SYSADM'\"" | grep -q 1 || psql_admin "-c \"create role \\\"SYSADM\\\" login password 'kyc'\""
 [ "$1" = test ] && psql_admin "-c 'drop database if exists kyc'"
