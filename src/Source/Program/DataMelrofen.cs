@@ -710,8 +710,8 @@ namespace MELROFEN
         
         public static void savedocument(string vFile)
         {
-            XmlSerializer serializer = new XmlSerializer(typeof(TELRIRO.CLIENTDATA));
-            TELRIRO.CLIENTDATA vi;
+            XmlSerializer serializer = new XmlSerializer(typeof(Documents.CLIENTDATA));
+            Documents.CLIENTDATA vi;
             int ind = 0;
             Stream stream = null;
             try
@@ -719,8 +719,8 @@ namespace MELROFEN
                 stream = new FileStream(vFile, FileMode.Open);
                 if (stream.CanRead)
                 {
-                    vi = (TELRIRO.CLIENTDATA)serializer.Deserialize(XmlReader.Create(stream, SafeXmlSettings()));
-                    foreach (TELRIRO.CLIENTDATAFORMRow f in vi.FORM.DOCUMENTS)
+                    vi = (Documents.CLIENTDATA)serializer.Deserialize(XmlReader.Create(stream, SafeXmlSettings()));
+                    foreach (Documents.CLIENTDATAFORMRow f in vi.FORM.DOCUMENTS)
                     {
                         if (!Directory.Exists(DocPath(_Pathdoc + "\\" + vi.FORM.CODE.ToString())))
                         {

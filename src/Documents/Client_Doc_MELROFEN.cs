@@ -1,6 +1,6 @@
 using System.Xml.Serialization;
 
-namespace TELRIRO {
+namespace MELROFEN.Documents {
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true)]
     [System.Xml.Serialization.XmlRootAttribute(Namespace="", IsNullable=false)]
     public class CLIENTDATA {
