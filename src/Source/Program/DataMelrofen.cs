@@ -802,7 +802,7 @@ namespace MELROFEN
             {
                 return null;
             }
-            if (encryptionoption == "0")
+            if (encryptionoption == Constants.strAESEncryption)
             {
                 try
                 {
@@ -840,7 +840,7 @@ namespace MELROFEN
             {
                 return null;
             }
-            if (encryptionoption == "0")
+            if (encryptionoption == Constants.strAESEncryption)
             {
                 try
                 {
