@@ -806,8 +806,8 @@ namespace MELROFEN
             {
                 try
                 {
-                    AesManaged rijndaelManaged = new AesManaged { Key = Convert.FromBase64String(EncryptionKey), Mode = CipherMode.ECB, Padding = PaddingMode.PKCS7 };
-                    ICryptoTransform cTransform = rijndaelManaged.CreateDecryptor();
+                    AesManaged aes = new AesManaged { Key = Convert.FromBase64String(EncryptionKey), Mode = CipherMode.ECB, Padding = PaddingMode.PKCS7 };
+                    ICryptoTransform cTransform = aes.CreateDecryptor();
                     byte[] toEncryptArray = Convert.FromBase64String(aBuffer);
                     byte[] resultArray = cTransform.TransformFinalBlock(toEncryptArray, 0, toEncryptArray.Length);
                     retvalue = Encoding.UTF8.GetString(resultArray);
@@ -844,8 +844,8 @@ namespace MELROFEN
             {
                 try
                 {
-                    AesManaged rijndaelManaged = new AesManaged { Key = Convert.FromBase64String(EncryptionKey), Mode = CipherMode.ECB, Padding = PaddingMode.PKCS7 };
-                    ICryptoTransform cTransform = rijndaelManaged.CreateEncryptor();
+                    AesManaged aes = new AesManaged { Key = Convert.FromBase64String(EncryptionKey), Mode = CipherMode.ECB, Padding = PaddingMode.PKCS7 };
+                    ICryptoTransform cTransform = aes.CreateEncryptor();
                     byte[] toEncryptArray = Encoding.UTF8.GetBytes(aBuffer);
                     string base64Encoded = Convert.ToBase64String(cTransform.TransformFinalBlock(toEncryptArray, 0, toEncryptArray.Length));
                     retvalue = "http://203.0.113.20:8080/?RegId=" + HttpUtility.UrlEncode(base64Encoded);
