@@ -87,7 +87,7 @@ namespace MELROFEN
             }
             DOCS = new Dictionary<string, string>();
             DOCS.Clear();
-            foreach (string s in ConfigurationManager.AppSettings["DOC"].ToString().Split('#'))
+            foreach (string s in ConfigurationManager.AppSettings["DOC"].Split('#'))
             {
                 DOCS.Add(s.Split('~')[1].ToUpper(), s.Split('~')[0].ToUpper());
             }
@@ -121,7 +121,7 @@ namespace MELROFEN
             string rlt = "OTHERS";
             if (ngrelation.ContainsKey(rel))
             {
-                rlt = ngrelation[rel].ToString();
+                rlt = ngrelation[rel];
             }
             return rlt;
         }
@@ -731,7 +731,7 @@ namespace MELROFEN
                         {
                             File.WriteAllBytes(DocPath(_Pathdoc + "\\" + vi.FORM.CODE.ToString() + "\\" + f.DOCUMENTTYPE), bt);
                             if (DOCS.ContainsKey("-EQ-")){
-                                string docid = DOCS["-EQ-"].ToString();
+                                string docid = DOCS["-EQ-"];
                                 if (DataMelrofen.Exists("select count(*) data from ckyc_docmaster where appno='" + SqlText(vi.FORM.CODE) + "' and docid='" + SqlText(docid) + "'") == false)
                                 {
                                     DataMelrofen.upimage("insert into ckyc_docmaster(appno, docid, recv_date , manual_recv, filename_original, filename,CKYC_UPLOAD,docdata) values('" + SqlText(vi.FORM.CODE) + "','" + SqlText(docid) + "','" + System.DateTime.Now.ToString("dd-MMM-yyyy") + "','N','" + SqlText(f.DOCUMENTTYPE) + ".pdf','" + SqlText(f.DOCUMENTTYPE) + ".pdf','N',:BlobParameter)", bt);
@@ -756,7 +756,7 @@ namespace MELROFEN
                                 {
                                     if (ind == 1)
                                     {
-                                        string docid = DOCS[f.DOCUMENTTYPE.ToUpper()].ToString();
+                                        string docid = DOCS[f.DOCUMENTTYPE.ToUpper()];
                                         File.WriteAllBytes(DocPath(_Pathdoc + "\\" + vi.FORM.CODE.ToString() + "\\" + f.DOCUMENTTYPE + ".jpeg"), bt);
                                         if (DataMelrofen.Exists("select count(*) data from ckyc_docmaster where appno='" + SqlText(vi.FORM.CODE) + "' and docid='" + SqlText(docid) + "'") == false)
                                         {
@@ -771,7 +771,7 @@ namespace MELROFEN
                         {
                             File.WriteAllBytes(DocPath(_Pathdoc + "\\" + vi.FORM.CODE.ToString() + "\\" + f.DOCUMENTTYPE + ".jpeg"), bt);
                             if (DOCS.ContainsKey(f.DOCUMENTTYPE.ToUpper())) {
-                                string docid = DOCS[f.DOCUMENTTYPE.ToUpper()].ToString();
+                                string docid = DOCS[f.DOCUMENTTYPE.ToUpper()];
                                 if (DataMelrofen.Exists("select count(*) data from ckyc_docmaster where appno='" + SqlText(vi.FORM.CODE) + "' and docid='" + SqlText(docid) + "'") == false)
                                 {
                                     DataMelrofen.upimage("insert into ckyc_docmaster(appno, docid, recv_date , manual_recv, filename_original, filename,docdata) values('" + SqlText(vi.FORM.CODE) + "','" + SqlText(docid) + "','" + System.DateTime.Now.ToString("dd-MMM-yyyy") + "','N','" + SqlText(f.DOCUMENTTYPE) + ".jpeg','" + SqlText(f.DOCUMENTTYPE) + ".jpeg',:BlobParameter)", bt);
