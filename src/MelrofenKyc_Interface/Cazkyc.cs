@@ -78,9 +78,8 @@ namespace MELROFEN {
                httpWebRequest.ContentType = "application/json";
                httpWebRequest.Accept = "Accept=text/html,application/xhtml+xml,application/xml;q=0.9,*/*;q=0.8";
 
-               string path123 = @"\BOData_" + Backget.RegId + "_" + DateTime.Now.ToString("yyyyMMddHHmmssfff") + ".xml";
                KYCDATA = new Downloadxml();
-               KYCDATA.FileName = DataMelrofen._Path + path123;
+               KYCDATA.FileName = DataMelrofen._Path + @"\BOData_" + Backget.RegId + "_" + DateTime.Now.ToString("yyyyMMddHHmmssfff") + ".xml";
                KYCDATA.ErrorCode = Backget.ErrorCode;
                KYCDATA.ErrorMessage = Backget.ErrorMessage;
 
@@ -112,9 +111,8 @@ namespace MELROFEN {
                httpWebRequest.ContentType = "application/json";
                httpWebRequest.Accept = "Accept=text/html,application/xhtml+xml,application/xml;q=0.9,*/*;q=0.8";
 
-               string path123 = @"\BODocuments_" + Backget.RegId + "_" + DateTime.Now.ToString("yyyyMMddHHmmssfff") + ".xml";
                KYCDOC = new Downloadxml();
-               KYCDOC.FileName = DataMelrofen._Path + path123;
+               KYCDOC.FileName = DataMelrofen._Path + @"\BODocuments_" + Backget.RegId + "_" + DateTime.Now.ToString("yyyyMMddHHmmssfff") + ".xml";
                KYCDOC.ErrorCode = Backget.ErrorCode;
                KYCDOC.ErrorMessage = Backget.ErrorMessage;
                var httpResponse1 = (HttpWebResponse)httpWebRequest.GetResponse();
