@@ -83,8 +83,8 @@ namespace MELROFEN {
                KYCDATA.ErrorCode = Backget.ErrorCode;
                KYCDATA.ErrorMessage = Backget.ErrorMessage;
 
-               var httpResponse1 = (HttpWebResponse)httpWebRequest.GetResponse();
-               using (var streamReader = new StreamReader(httpResponse1.GetResponseStream())) {
+               var webResponse = httpWebRequest.GetResponse();
+               using (var streamReader = new StreamReader(webResponse.GetResponseStream())) {
                   httpResponse = streamReader.ReadToEnd();
 
                }
@@ -115,8 +115,8 @@ namespace MELROFEN {
                KYCDOC.FileName = DataMelrofen._Path + @"\BODocuments_" + Backget.RegId + "_" + DateTime.Now.ToString("yyyyMMddHHmmssfff") + ".xml";
                KYCDOC.ErrorCode = Backget.ErrorCode;
                KYCDOC.ErrorMessage = Backget.ErrorMessage;
-               var httpResponse1 = (HttpWebResponse)httpWebRequest.GetResponse();
-               using (var streamReader = new StreamReader(httpResponse1.GetResponseStream())) {
+               var webResponse = httpWebRequest.GetResponse();
+               using (var streamReader = new StreamReader(webResponse.GetResponseStream())) {
                   httpResponse = streamReader.ReadToEnd();
                }
                File.WriteAllText(KYCDOC.FileName, httpResponse);
@@ -142,8 +142,8 @@ namespace MELROFEN {
                streamWriter.Write(ReqString);
             }
 
-            var httpResponse1 = (HttpWebResponse)httpWebRequest.GetResponse();
-            using (var streamReader = new StreamReader(httpResponse1.GetResponseStream())) {
+            var webResponse = httpWebRequest.GetResponse();
+            using (var streamReader = new StreamReader(webResponse.GetResponseStream())) {
                httpResponse = streamReader.ReadToEnd();
 
             }
