@@ -76,11 +76,11 @@ namespace MELROFEN
 
         private string nOMINEE_GUARDIAN_PAN_AADHAARField;
 
-        private string nOMINEE_UID;
+        private string nOMINEE_UIDField;
 
-        private string nOMINEE_SHARE;
+        private string nOMINEE_SHAREField;
 
-        private string nOMINEE_NO;
+        private string nOMINEE_NOField;
 
         public string NOM_GUAR_INDICATOR
         {
@@ -518,33 +518,33 @@ namespace MELROFEN
         {
             get
             {
-                return this.nOMINEE_UID;
+                return this.nOMINEE_UIDField;
             }
             set
             {
-                this.nOMINEE_UID = value;
+                this.nOMINEE_UIDField = value;
             }
         }
         public string NOMINEE_SHARE
         {
             get
             {
-                return this.nOMINEE_SHARE;
+                return this.nOMINEE_SHAREField;
             }
             set
             {
-                this.nOMINEE_SHARE = value;
+                this.nOMINEE_SHAREField = value;
             }
         }
         public string NOMINEE_NO
         {
             get
             {
-                return this.nOMINEE_NO;
+                return this.nOMINEE_NOField;
             }
             set
             {
-                this.nOMINEE_NO = value;
+                this.nOMINEE_NOField = value;
             }
         }
     }

@@ -983,7 +983,7 @@ namespace MELROFEN {
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true)]
     public class CLIENTDATAFORMROWTRADINGMAIN {
         
-        private string cTRAD_SEGMENTS_PREFERRED;
+        private string tRAD_SEGMENTS_PREFERREDField;
         
         private string cHQ_PRINT_NAMEField;
         
@@ -1003,10 +1003,10 @@ namespace MELROFEN {
         
         public string TRAD_SEGMENTS_PREFERRED {
             get {
-                return this.cTRAD_SEGMENTS_PREFERRED;
+                return this.tRAD_SEGMENTS_PREFERREDField;
             }
             set {
-                this.cTRAD_SEGMENTS_PREFERRED = value;
+                this.tRAD_SEGMENTS_PREFERREDField = value;
             }
         }
         
