@@ -48,10 +48,13 @@ namespace MELROFEN {
             using (WebResponse httpResponse = httpWebRequest.GetResponse()) {
                bkget = (BackofficeGet)new XmlSerializer(typeof(BackofficeGet)).Deserialize(httpResponse.GetResponseStream());
             }
-            DataMelrofen.dwfile[regid] = null;
-            Cazkycfiles kycfiles = new Cazkycfiles(regid, bkget);
-            if (DataMelrofen.dwfile.ContainsKey(regid)) {
-               DataMelrofen.dwfile[regid] = kycfiles;
+            Cazkycfiles kycfiles;
+            lock (DataMelrofen.dwfile) {
+               DataMelrofen.dwfile[regid] = null;
+               kycfiles = new Cazkycfiles(regid, bkget);
+               if (DataMelrofen.dwfile.ContainsKey(regid)) {
+                  DataMelrofen.dwfile[regid] = kycfiles;
+               }
             }
             LogWriter.UpdateStatusMessage("RegId " + regid + ": " + (kycfiles.Message ?? "nothing imported"));
          } catch (Exception ex) {
